@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class EnemyAICastleEnemy : MonoBehaviour
+{
+	public static bool castleenemy_run;
+}

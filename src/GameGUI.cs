@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameGUI : MonoBehaviour
+{
+	public static bool croshairhide;
+}
