@@ -196,7 +196,7 @@ public class GameManagerS : MonoBehaviour
 
 	public void playerPosition(){
 	
-		// Point 0 is the default; levels 1 to 7 then move the player to the point with the same
+		// Point 0 is the default; levels 1 to 8 then move the player to the point with the same
 		// index.
 		player.transform.position = new Vector3 (PlayerPoints [0].transform.position.x, PlayerPoints [0].transform.position.y, PlayerPoints [0].transform.position.z);
 
@@ -242,8 +242,7 @@ public class GameManagerS : MonoBehaviour
 			Total_Enemy.text = target_enemy.ToString();	
 			EnemyHealth.maxValue = target_enemy;
 			EnemyHealth.value = target_enemy;
-			// Level 8 reuses point 7, so PlayerPoints needs at least 8 entries.
-			player.transform.position = new Vector3 (PlayerPoints [7].transform.position.x, PlayerPoints [7].transform.position.y, PlayerPoints [7].transform.position.z);
+			player.transform.position = new Vector3 (PlayerPoints [8].transform.position.x, PlayerPoints [8].transform.position.y, PlayerPoints [8].transform.position.z);
 			
 		}
 		

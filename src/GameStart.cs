@@ -14,10 +14,7 @@ public class GameStart : MonoBehaviour
 	}
 	void Start ()
 	{
-		// Only a "Levelup" of 0 places the player here; other levels are not placed by this
-		// script.
-		if (PlayerPrefs.GetInt ("Levelup") == 0)
-			GameObject.Find ("GameManager").SendMessage ("playerPosition");
+		GameObject.Find ("GameManager").SendMessage ("playerPosition");
 	}
 	
 }

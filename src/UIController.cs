@@ -176,10 +176,9 @@ public class UIController : MonoBehaviour
 	{
 		if (Tmusic.isOn) {
 			PlayerPrefs.SetInt ("sound", 1);
+			Musix.Play ();
 		} else {
 			PlayerPrefs.SetInt ("sound", 0);
-			// Turning music back on only saves the setting; music resumes through ToggleSound or
-			// the next Awake.
 			Musix.Pause ();
 		}
 
