@@ -75,7 +75,9 @@ public class MenuTests : Scene
 		Application.loadedLevel = 3;
 		Manager ();
 		UIController ui = Controller ("UI");
+		Time.timeScale = 0;
 		UnityHost.Frame ();
+		Assert.Equal (1, Time.timeScale);
 		return ui;
 	}
 
