@@ -3,6 +3,7 @@
 // rendered or heard; each part keeps what it was told so that a host can read it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -264,12 +265,7 @@ namespace UnityEngine
 		public float height;
 
 		public static Terrain activeTerrain {
-			get {
-				foreach (GameObject g in UnityHost.scene)
-					if (g.activeSelf && g.GetComponent<Terrain> ())
-						return g.GetComponent<Terrain> ();
-				return null;
-			}
+			get { return GameObject.Active ().Select (g => g.GetComponent<Terrain> ()).FirstOrDefault (t => t); }
 		}
 
 		public float SampleHeight (Vector3 worldPosition)

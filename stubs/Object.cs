@@ -147,7 +147,7 @@ namespace UnityEngine
 				Debug.LogError ("SendMessage " + methodName + " has no receiver!");
 		}
 
-		static IEnumerable<GameObject> Active ()
+		internal static GameObject[] Active ()
 		{
 			return UnityHost.scene.Where (g => g.activeSelf && g).ToArray ();
 		}

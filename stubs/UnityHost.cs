@@ -150,7 +150,7 @@ namespace UnityEngine
 
 		static MonoBehaviour[] Behaviours ()
 		{
-			return scene.Where (g => g.activeSelf && g).SelectMany (g => g.components.OfType<MonoBehaviour> ()).ToArray ();
+			return GameObject.Active ().SelectMany (g => g.components.OfType<MonoBehaviour> ()).ToArray ();
 		}
 
 		static IEnumerable<MonoBehaviour> Live ()
