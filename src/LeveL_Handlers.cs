@@ -94,12 +94,12 @@ public class LeveL_Handlers : MonoBehaviour {
 				if(show_AD){
 					show_AD = false;
 				}
-			}else if(returnPoint=="player4"){
+			}else if(transform.name=="player4"){
 				player.transform.position= level3playerPoint.transform.position;
 				if(show_AD){
 					show_AD = false;
 				}
-			}else if(returnPoint=="player5"){
+			}else if(transform.name=="player5"){
 				player.transform.position= level4playerPoint.transform.position;
 				if(show_AD){
 					show_AD = false;

@@ -170,11 +170,11 @@ public class LevelTests : Scene
 	public void FailedDialogRetryReloadsAndReturnsThePlayer ()
 	{
 		Application.loadedLevel = 3;
-		LeveL_Handlers failed = Add<LeveL_Handlers> ("player2");
+		LeveL_Handlers failed = Add<LeveL_Handlers> ("player5");
 		failed.oops_bg = new Texture ();
 		failed.player = new GameObject ("Player");
-		failed.level1playerPoint = new GameObject ("Point1");
-		failed.level1playerPoint.transform.position = new Vector3 (4, 0, 7);
+		failed.level4playerPoint = new GameObject ("Point4");
+		failed.level4playerPoint.transform.position = new Vector3 (4, 0, 7);
 		GUI_Controller.pausehide_btn = true;
 		UnityHost.Frame ();
 		Assert.Contains (failed.oops_bg, UnityHost.Textures);
