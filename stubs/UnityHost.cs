@@ -116,11 +116,16 @@ namespace UnityEngine
 
 			for (bool again = true; again;) {
 				again = false;
+				// An object hidden by an earlier call of this pass waits until it is shown again.
 				foreach (MonoBehaviour b in Behaviours ().Where (b => !b.awoken)) {
+					if (!b.gameObject.activeSelf)
+						continue;
 					b.awoken = again = true;
 					Call (b, "Awake", null);
 				}
 				foreach (MonoBehaviour b in Behaviours ().Where (b => !b.started && b.enabled)) {
+					if (!b.gameObject.activeSelf || !b.awoken)
+						continue;
 					b.started = again = true;
 					Call (b, "Start", null);
 				}
