@@ -133,7 +133,10 @@ public class GameManagerS : MonoBehaviour
 	}
 
 	IEnumerator ShowUnityadd(){
-		yield return new WaitForSeconds (3f);
+		// Counts real time: GameOver sets timeScale to 0 at 2 s, which would stall a WaitForSeconds.
+		float showAt = Time.realtimeSinceStartup + 3f;
+		while (Time.realtimeSinceStartup < showAt)
+			yield return 0;
 		// Shown one second after the game-over menu.
 		unityads.SetActive (true);
 

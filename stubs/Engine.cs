@@ -16,6 +16,8 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time, deltaTime, timeScale = 1;
+		// The frames' unscaled lengths added up.
+		public static float realtimeSinceStartup;
 	}
 
 	public static class Input

@@ -59,7 +59,7 @@ namespace UnityEngine
 			click = clickNow = null;
 			frame = 0;
 			now = 0;
-			Time.time = Time.deltaTime = 0;
+			Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0;
 			Time.timeScale = 1;
 			Labels.Clear ();
 			Textures.Clear ();
@@ -106,6 +106,7 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			now += Time.deltaTime;
 			Time.time = (float)now;
+			Time.realtimeSinceStartup += seconds;
 			keysDown.Clear ();
 			keysDown.UnionWith (pressed);
 			pressed.Clear ();

@@ -43,8 +43,9 @@ public class LevelTests : Scene
 		Assert.True (gm.menues [2].activeSelf);
 		Assert.Same (gm.player_die, gm.audio.lastClip);
 		Assert.Equal (0, Time.timeScale);
-		UnityHost.Run (2);
 		Assert.False (gm.unityads.activeSelf);
+		UnityHost.Run (1);
+		Assert.True (gm.unityads.activeSelf);
 	}
 
 	[Fact]
