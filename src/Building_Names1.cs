@@ -52,6 +52,9 @@ public class Building_Names1 : MonoBehaviour {
 
 		                  
 		                   			foreach(GameObject go in gos) {
+		                   				// An Animal destroyed since Start stays in gos.
+		                   				if(!go)
+		                   					continue;
 		                   														Vector3 diff = go.transform.position - position;
 		                   														float  curDistance = diff.sqrMagnitude;
 										           								 if (curDistance < distance2) {
@@ -68,6 +71,8 @@ public class Building_Names1 : MonoBehaviour {
 		           																}
 		                   														}
 																			}
+									if(!closest)
+										return null;
 									               		 buildingName  = closest.transform.name;
 														 location = false;
 		                  					return closest.transform.name;

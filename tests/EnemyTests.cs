@@ -22,6 +22,10 @@ public class EnemyTests : Scene
 		UnityHost.Frame ();
 		Assert.Equal ("near", Building_Names1.buildingName);
 		Assert.True (names.showenemy [0].GetComponent<Animation> ().IsPlaying ("shooting"));
+		Object.Destroy (GameObject.Find ("near"));
+		UnityHost.Frame ();
+		UnityHost.Frame ();
+		Assert.Equal ("far", Building_Names1.buildingName);
 	}
 
 	[Fact]
