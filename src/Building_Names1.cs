@@ -27,7 +27,7 @@ public class Building_Names1 : MonoBehaviour {
 		for(int i=0;i<showenemy.Length;i++)
 				{
 
-						showenemy[i].transform.Rotate(showenemy[i].transform.position-target.transform.position);
+						showenemy[i].transform.LookAt(target.transform);
 				
 				}  
 
