@@ -45,7 +45,7 @@ public class menutimer : MonoBehaviour {
 				roundedRestSeconds = Mathf.CeilToInt (restSeconds);
 				displaySeconds = roundedRestSeconds % 60;
 				displayMinutes = roundedRestSeconds / 60;
-		     displayfraction = (((float)roundedRestSeconds) * 100)%100;
+		     displayfraction = (roundedRestSeconds * 100)%100;
 		     labeltext = string.Format ("{0:00}:{1:00}:{2:00}", displayMinutes, displaySeconds, displayfraction);
 		
 	
