@@ -50,7 +50,6 @@ public class PlayerAI : MonoBehaviour
 		index = 0;
 		currentPoint = Points [index];
 		targetobj = currentPoint.transform;
-		Vector3 newFriction2 = Vector3.zero;
 
 
 		Hint.SetActive (true);
